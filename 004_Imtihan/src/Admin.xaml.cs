@@ -1,0 +1,463 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel.DomainServices.Client;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Windows.Navigation;
+using Imtihan.Web;
+
+
+
+namespace Imtihan
+{
+    public partial class Admin : Page
+    {
+        private ImtihanDomainContext _context = new ImtihanDomainContext();
+        private List<ProblemType> _problemTypes = new List<ProblemType>();
+        private Control _ctlQuestion = null;
+        private Control _ctlAnswer = null;
+        private Control _ctlCategory = null;
+        private String _mode = "Add";
+        private String _tabHeader = "Answer";
+
+        private Answer _answer;
+        private Question _question;
+        private Category _category;
+
+        private Problem _selectedProblem = null;
+
+        public Admin()
+        {
+            InitializeComponent();
+        }
+
+        private void loadProblem()
+        {
+            // Load Problem data and bind it to the datagrid
+            _context.Load(_context.GetProblemsQuery(), (opProblem) =>
+            {
+                dgProblem.ItemsSource = opProblem.Entities;
+            }, null);
+        }
+
+        private void loadQuestion(Control ctlQuestion)
+        {
+            // Load Question data and bind it to the datagrid or other controls
+            _ctlQuestion = ctlQuestion;
+            _context.Load(_context.GetQuestionsQuery().OrderBy(q => q.Sentence), (opQuestion) =>
+            {
+                // The Completed handler is attached inside the load callback, which runs when the
+                // load has already finished. The handler sees _ctlQuestion as it is at that
+                // moment, so a later loadQuestion call with another control can retarget an
+                // earlier load.
+                opQuestion.Completed += new EventHandler(opQuestion_Completed);
+            }, null);
+        }
+
+        private void loadAnswer(Control ctlAnswer)
+        {
+            // Load Answer data and bind it to the datagrid or other controls
+            _ctlAnswer = ctlAnswer;
+            _context.Load(_context.GetAnswersQuery().OrderBy(a => a.Words), (opAnswer) =>
+            {
+                opAnswer.Completed += new EventHandler(opAnswer_Completed);
+            }, null);
+        }
+
+        private void loadCategory(Control ctlCategory)
+        {
+            // Load Category data and bind it to the datagrid or other controls
+            _ctlCategory = ctlCategory;
+            _context.Load(_context.GetCategoriesQuery(), (op) =>
+            {
+                // loadCategory runs twice in OnNavigatedTo, once for dgCategory and once for
+                // cbProblemCategory. Each call overwrites _ctlCategory, so the earlier load's
+                // handler may bind to whichever control was set last.
+                op.Completed += new EventHandler(op_Completed);
+            }, null);
+        }
+
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            // Init other data
+            _problemTypes.Add(new ProblemType { Code = "M", Type = "Multiple Choice" });
+            _problemTypes.Add(new ProblemType { Code = "E", Type = "Essay/Written" });
+            cbProblemType.ItemsSource = _problemTypes;
+
+            // Init data from server     
+            loadAnswer(dgAnswer);
+            loadQuestion(dgQuestion);
+            loadCategory(dgCategory);
+            loadProblem();
+
+            loadCategory(cbProblemCategory);
+
+            // Load data for children entities
+            dgAssessment.ItemsSource = _context.Assessments;
+            // The grid is bound to the context's entity set rather than to one load's results, so
+            // it shows every Assessment the context tracks and updates as loads complete.
+            _context.Load(_context.GetAssessmentsQuery());
+        }
+
+        
+
+        #region CRUD
+
+        private void btnEdit_Click(object sender, RoutedEventArgs e)
+        {
+            _mode = "Save";
+
+            switch (((this.tabAdmin.SelectedItem as TabItem).Header.ToString()))
+            {
+                case "Answer":
+                    // SelectedItem is cast with "as", so with no row selected _answer is null and
+                    // the next line throws. The same holds for the Question and Category cases.
+                    _answer = dgAnswer.SelectedItem as Answer;
+                    // The editor is cleared before the text is inserted. InsertString adds at the
+                    // caret, so without clearing, the old text would stay alongside the new.
+                    cleanEditor();
+                    rteAnswerWords.InsertString(_answer.Words);
+                    btnAdd.Content = _mode;
+                    break;
+                case "Question":
+                    _question = dgQuestion.SelectedItem as Question;
+                    cleanEditor();
+                    rteQuestionSentence.InsertString(_question.Sentence);
+                    btnAddQuestion.Content = _mode;
+                    break;
+                case "Category":
+                    _category = dgCategory.SelectedItem as Category;
+                    cleanEditor();
+                    tbCategory.Text = _category.Name;
+                    btnAddCategory.Content = _mode;
+                    break;
+            }
+        }
+
+        private void btnDelete_Click(object sender, RoutedEventArgs e)
+        {
+            // Delete goes by _tabHeader, which is set in tabAdmin_SelectionChanged, while Edit
+            // reads the selected tab header directly. The two agree only after the first tab
+            // change has fired.
+            switch (_tabHeader)
+            {
+                case "Answer":
+                    _context.Answers.Remove(dgAnswer.SelectedItem as Answer);
+                    // Remove only marks the entity in the context. SubmitChanges sends the delete,
+                    // and the grid reloads only on success. On error, the removal stays pending in
+                    // _context and goes out with the next submit.
+                    _context.SubmitChanges((op) =>
+                    {
+                        if (!op.HasError) 
+                        {
+                            MessageBox.Show("Answer is successfully removed");
+                            loadAnswer(dgAnswer);
+                        }
+                    }, null);
+                break;
+                case "Question":
+                    _context.Questions.Remove(dgQuestion.SelectedItem as Question);
+                    _context.SubmitChanges((op) =>
+                    {
+                        if (!op.HasError) 
+                        {
+                            MessageBox.Show("Question is successfully removed");
+                            loadQuestion(dgQuestion);
+                        }
+                    }, null);
+                break;
+                case "Category":
+                    _context.Categories.Remove(dgCategory.SelectedItem as Category);
+                    _context.SubmitChanges((op) =>
+                    {
+                        if (!op.HasError) 
+                        {
+                            MessageBox.Show("Category is successfully removed");
+                            loadCategory(dgCategory);
+                        }
+                    }, null);
+                break;
+                case "Problem":
+                    _context.Problems.Remove(dgProblem.SelectedItem as Problem);
+                    _context.SubmitChanges((op) =>
+                    {
+                        if (!op.HasError) 
+                        {
+                            MessageBox.Show("Problem is successfully removed");
+                            loadProblem();
+                        }
+                    }, null);
+                break;
+            }
+        }
+
+        /// <summary>
+        /// _mode picks insert or update and _tabHeader picks the entity set. Both are page-wide, so
+        /// pressing Edit on one tab and then switching tabs makes the next Add click update that
+        /// tab's entity from the wrong editor.
+        /// </summary>
+        private void btnAdd_Click(object sender, RoutedEventArgs e)
+        {
+            switch (_mode)
+            {
+                case "Add":
+                    switch (_tabHeader)
+                    {
+                        case "Answer":
+                            // A new Guid is made on the client, so the entity has its key before
+                            // the server sees it.
+                            _context.Answers.Add(new Answer { Id = Guid.NewGuid(), Words = rteAnswerWords.QueryText().Text });
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Answer is successfully added");
+                                    loadAnswer(dgAnswer);
+                                }
+                            }, null);
+                        break;
+                        case "Question":
+                            _context.Questions.Add(new Question { Id = Guid.NewGuid(), Sentence = rteQuestionSentence.QueryText().Text });
+                            _context.SubmitChanges((op) =>
+                            {
+                                // In "Save" mode the edited entity is already tracked by _context,
+                                // so assigning the property and calling SubmitChanges sends an
+                                // update; no Add is needed. The mode resets to "Add" before the
+                                // submit finishes, so a failed update still leaves the page in add
+                                // mode.
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Question is successfully added");
+                                    loadQuestion(dgQuestion);
+                                }
+                            }, null);
+                        break;
+                        case "Category":
+                            _context.Categories.Add(new Category { Id = Guid.NewGuid(), Name = tbCategory.Text });
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Category is successfully added");
+                                    loadCategory(dgCategory);
+                                }
+                            }, null);
+                        break;
+                        case "Problem":
+                            _context.Problems.Add(new Problem 
+                            { 
+                                Id = Guid.NewGuid(),
+                                CategoryId = Guid.Parse(cbCategory.SelectedValue.ToString()),
+                                QuestionId = Guid.Parse(cbQuestion.SelectedValue.ToString()),
+                                Type = cbProblemType.SelectedValue.ToString()
+                            });
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Problem is successfully added");
+                                    loadProblem();
+                                }
+                            }, null);
+                        break;
+                        case "Problem's Answer":
+                            // The new ProblemAnswer is attached through
+                            // _selectedProblem.ProblemAnswers, so it is only submitted once a
+                            // problem has been picked through the category, question and type
+                            // combo boxes. Until then _selectedProblem is null.
+                            _selectedProblem.ProblemAnswers.Add(new ProblemAnswer 
+                            {
+                                Id = Guid.NewGuid(),
+                                AnswerId = Guid.Parse(cbAnswer.SelectedValue.ToString()),
+                                ProblemId = _selectedProblem.Id, 
+                                IsAnswer = chkIsAnswer.IsChecked
+                            });
+
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Problem's Answer is successfully added");
+                                    refreshProblemAnswer();
+                                }
+                            }, null);
+                        break;
+                    }
+               break;
+               case "Save":
+                    _mode = "Add";
+                    switch (_tabHeader)
+                    {
+                        case "Answer":
+                            _answer.Words = rteAnswerWords.QueryText().Text;
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Answer is successfully updated");
+                                    loadAnswer(dgAnswer);
+                                    btnAdd.Content = _mode;
+                                }
+                            }, null);
+                        break;
+                        case "Question":
+                            _question.Sentence = rteQuestionSentence.QueryText().Text;
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError)
+                                {
+                                    MessageBox.Show("Question is successfully updated");
+                                    loadQuestion(dgQuestion);
+                                    btnAddQuestion.Content = _mode;
+                                }
+                            }, null);
+                        break;
+                        case "Category":
+                            _category.Name = tbCategory.Text;
+                            _context.SubmitChanges((op) =>
+                            {
+                                if (!op.HasError) 
+                                { 
+                                    MessageBox.Show("Category is successfully updated");
+                                    loadCategory(dgCategory);
+                                    btnAddCategory.Content = _mode;
+                                }
+                            }, null);
+                        break;
+                    }
+               break;
+            }
+        }
+
+        private void cleanEditor()
+        {
+            switch (((this.tabAdmin.SelectedItem as TabItem).Header.ToString()))
+            {
+                case "Answer":
+                    rteAnswerWords.SelectAll();
+                    rteAnswerWords.RemoveSelection();
+                    break;
+                case "Question":
+                    rteQuestionSentence.SelectAll();
+                    rteQuestionSentence.RemoveSelection();
+                    break;
+                case "Category":
+                    tbCategory.Text = String.Empty;
+                    break;
+            }
+        }
+
+
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            // The button caption has to be reset together with _mode. Otherwise the button says
+            // "Save" while the page is back in add mode.
+            cleanEditor();
+            _mode = "Add";
+            switch (_tabHeader)
+            {
+                case "Answer":
+                    btnAdd.Content = _mode;
+                break;
+                case "Question":
+                    btnAddQuestion.Content = _mode;
+                break;
+                case "Category":
+                    btnAddCategory.Content = _mode;
+                break;
+            }
+        }
+
+        private void tabAdmin_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // AddedItems[0] assumes exactly one tab was added by this change. The combo boxes for
+            // the Problem tabs are reloaded each time their tab is shown, so they pick up entities
+            // added on other tabs.
+            _tabHeader = (e.AddedItems[0] as TabItem).Header.ToString();
+            if (_tabHeader == "Problem")
+            {
+                loadQuestion(cbQuestion);
+                loadCategory(cbCategory);
+            }
+            else if (_tabHeader == "Problem's Answer")
+            {
+                loadAnswer(cbAnswer);
+            }
+        }
+
+        private void cbProblemCategory_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            _context.Load(
+                _context.GetProblemsQuery().Where(p => p.CategoryId == (e.AddedItems[0] as Category).Id).OrderBy(p => p.Question.Sentence), 
+                (op) =>
+                {
+                    cbProblemQuestion.ItemsSource = op.Entities as IEnumerable<Problem>;
+                }, 
+                null);
+        }
+
+        private void cbProblemQuestion_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (e.AddedItems.Count > 0)
+            {
+                _context.Load(
+                    _context.GetProblemsQuery().Where(p => p.CategoryId == Guid.Parse(cbProblemCategory.SelectedValue.ToString()) && p.QuestionId == ((e.AddedItems[0]) as Problem).QuestionId),
+                    (op) =>
+                    {
+                        cbProblemAnswerType.ItemsSource = op.Entities as IEnumerable<Problem>;
+                    },
+                    null);
+            }
+        }
+
+        private void cbProblemAnswerType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (cbProblemAnswerType.SelectedValue != null)
+            {
+                _context.Load(
+                    _context.GetProblemsQuery().Where(p => p.CategoryId == Guid.Parse(cbProblemCategory.SelectedValue.ToString()) && p.QuestionId == Guid.Parse(cbProblemQuestion.SelectedValue.ToString()) && p.Type.ToLower( ) == cbProblemAnswerType.SelectedValue.ToString().ToLower()),
+                    (op) =>
+                    {
+                        // Only the first matching problem is used. If none match, _selectedProblem
+                        // keeps its earlier value, or stays null and the nested query throws.
+                        foreach (Problem problem in op.Entities)
+                        {
+                            _selectedProblem = problem;
+                            break;
+                        }
+
+                        // The answers load starts only after the problem is known, because its
+                        // filter needs _selectedProblem.Id.
+                        _context.Load(
+                            _context.GetProblemAnswersQuery().Where(pa => pa.ProblemId == _selectedProblem.Id),
+                            (opPa) =>
+                            {
+                                dgProblemAnswer.ItemsSource = opPa.Entities as IEnumerable<ProblemAnswer>;
+                            },
+                            null);
+                    },
+                    null);
+            }
+        }
+
+        /// <summary>
+        /// This reloads only the answers of _selectedProblem, which must already be set by the
+        /// problem type selection.
+        /// </summary>
+        private void refreshProblemAnswer()
+        {
+            _context.Load(
+                _context.GetProblemAnswersQuery().Where(pa => pa.ProblemId == _selectedProblem.Id),
+                (opPa) =>
+                {
+                    dgProblemAnswer.ItemsSource = opPa.Entities as IEnumerable<ProblemAnswer>;
+                },
+                null);
+        }
+        #endregion
+    }
+}
