@@ -5,9 +5,9 @@ namespace Imtihan.Web
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ImtihanModel", Name="UserAssessmentSchedule")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ImtihanModel", Name="UserAssessmentSchedule")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class UserAssessmentSchedule : global::System.Data.Objects.DataClasses.EntityObject
+    public class UserAssessmentSchedule : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -33,7 +33,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid Id
         {
             get
@@ -45,7 +45,7 @@ namespace Imtihan.Web
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Id");
                 }
             }
@@ -56,7 +56,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String UserId
         {
             get
@@ -66,7 +66,7 @@ namespace Imtihan.Web
             set
             {
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("UserId");
             }
         }
@@ -76,7 +76,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid AssessmentScheduleId
         {
             get
@@ -86,7 +86,7 @@ namespace Imtihan.Web
             set
             {
                 ReportPropertyChanging("AssessmentScheduleId");
-                _AssessmentScheduleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AssessmentScheduleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("AssessmentScheduleId");
             }
         }
@@ -102,20 +102,20 @@ namespace Imtihan.Web
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserAssessmentSchedule_AssessmentSchedule", "AssessmentSchedule")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserAssessmentSchedule_AssessmentSchedule", "AssessmentSchedule")]
         public global::Imtihan.Web.AssessmentSchedule AssessmentSchedule
         {
             get
             {
                 return
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference
                         <global::Imtihan.Web.AssessmentSchedule>("ImtihanModel.FK_UserAssessmentSchedule_AssessmentSchedule",
                                                                  "AssessmentSchedule").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                     GetRelatedReference
                     <global::Imtihan.Web.AssessmentSchedule>("ImtihanModel.FK_UserAssessmentSchedule_AssessmentSchedule",
                                                              "AssessmentSchedule").Value = value;
@@ -126,12 +126,12 @@ namespace Imtihan.Web
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Imtihan.Web.AssessmentSchedule> AssessmentScheduleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Imtihan.Web.AssessmentSchedule> AssessmentScheduleReference
         {
             get
             {
                 return
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference
                         <global::Imtihan.Web.AssessmentSchedule>("ImtihanModel.FK_UserAssessmentSchedule_AssessmentSchedule",
                                                                  "AssessmentSchedule");
@@ -140,7 +140,7 @@ namespace Imtihan.Web
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         InitializeRelatedReference
                         <global::Imtihan.Web.AssessmentSchedule>("ImtihanModel.FK_UserAssessmentSchedule_AssessmentSchedule",
                                                                  "AssessmentSchedule", value);
@@ -153,19 +153,19 @@ namespace Imtihan.Web
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserAssessmentSchedule_User", "User")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserAssessmentSchedule_User", "User")]
         public global::Imtihan.Web.User User
         {
             get
             {
                 return
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference
                         <global::Imtihan.Web.User>("ImtihanModel.FK_UserAssessmentSchedule_User", "User").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                     GetRelatedReference
                     <global::Imtihan.Web.User>("ImtihanModel.FK_UserAssessmentSchedule_User", "User").Value = value;
             }
@@ -175,12 +175,12 @@ namespace Imtihan.Web
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Imtihan.Web.User> UserReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Imtihan.Web.User> UserReference
         {
             get
             {
                 return
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserAssessmentSchedule_User",
                                                                       "User");
             }
@@ -188,7 +188,7 @@ namespace Imtihan.Web
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         InitializeRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserAssessmentSchedule_User",
                                                                              "User", value);
                 }
@@ -203,9 +203,9 @@ namespace Imtihan.Web
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ImtihanModel", Name="UserRole")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ImtihanModel", Name="UserRole")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class UserRole : global::System.Data.Objects.DataClasses.EntityObject
+    public class UserRole : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -231,7 +231,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String UserId
         {
             get
@@ -241,7 +241,7 @@ namespace Imtihan.Web
             set
             {
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("UserId");
             }
         }
@@ -251,7 +251,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid RoleId
         {
             get
@@ -261,7 +261,7 @@ namespace Imtihan.Web
             set
             {
                 ReportPropertyChanging("RoleId");
-                _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RoleId");
             }
         }
@@ -271,7 +271,7 @@ namespace Imtihan.Web
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid Id
         {
             get
@@ -283,7 +283,7 @@ namespace Imtihan.Web
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Id");
                 }
             }
@@ -300,18 +300,18 @@ namespace Imtihan.Web
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserRole_Role", "Role")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserRole_Role", "Role")]
         public global::Imtihan.Web.Role Role
         {
             get
             {
                 return 
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference<global::Imtihan.Web.Role>("ImtihanModel.FK_UserRole_Role", "Role").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                     GetRelatedReference<global::Imtihan.Web.Role>("ImtihanModel.FK_UserRole_Role", "Role").Value =
                     value;
             }
@@ -321,19 +321,19 @@ namespace Imtihan.Web
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Imtihan.Web.Role> RoleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Imtihan.Web.Role> RoleReference
         {
             get
             {
                 return 
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference<global::Imtihan.Web.Role>("ImtihanModel.FK_UserRole_Role", "Role");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         InitializeRelatedReference<global::Imtihan.Web.Role>("ImtihanModel.FK_UserRole_Role", "Role",
                                                                              value);
                 }
@@ -345,18 +345,18 @@ namespace Imtihan.Web
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserRole_User", "User")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ImtihanModel", "FK_UserRole_User", "User")]
         public global::Imtihan.Web.User User
         {
             get
             {
                 return
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         GetRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserRole_User", "User").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                     GetRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserRole_User", "User").Value =
                     value;
             }
@@ -366,18 +366,18 @@ namespace Imtihan.Web
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Imtihan.Web.User> UserReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Imtihan.Web.User> UserReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                     GetRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserRole_User", "User");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.
                         InitializeRelatedReference<global::Imtihan.Web.User>("ImtihanModel.FK_UserRole_User", "User",
                                                                              value);
                 }

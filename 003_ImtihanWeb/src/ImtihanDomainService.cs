@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
@@ -36,10 +36,7 @@ namespace Imtihan.Web
         {
             var query = from entities in this.ObjectContext.ProblemAnswers.Include("Answer").Include("Problem")
                         where entities.ProblemId == problemId
-                        select new ProblemAnswer { Answer = entities.Answer,
-                                                    Problem = entities.Problem,
-                                                    Id = entities.Id,
-                                                    IsAnswer = entities.IsAnswer };
+                        select entities;
             return query.ToList();
         }
 
