@@ -5,7 +5,8 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using Imtihan.Web;
 
-// The model's relationships, as the navigation properties name them.
+// The model's relationships: those the navigation properties name, and the three that order
+// the saving of assessments, their categories and schedules.
 [assembly: EdmSchemaAttribute()]
 [assembly: EdmRelationshipAttribute("ImtihanModel", "FK_ProblemAnswer_Answer", "Answer", RelationshipMultiplicity.One, typeof(Answer), "ProblemAnswer", RelationshipMultiplicity.Many, typeof(ProblemAnswer), true)]
 [assembly: EdmRelationshipAttribute("ImtihanModel", "FK_ProblemAnswer_Problem", "Problem", RelationshipMultiplicity.One, typeof(Problem), "ProblemAnswer", RelationshipMultiplicity.Many, typeof(ProblemAnswer), true)]
@@ -18,6 +19,9 @@ using Imtihan.Web;
 [assembly: EdmRelationshipAttribute("ImtihanModel", "FK_UserAssessmentSchedule_User", "User", RelationshipMultiplicity.One, typeof(User), "UserAssessmentSchedule", RelationshipMultiplicity.Many, typeof(UserAssessmentSchedule), true)]
 [assembly: EdmRelationshipAttribute("ImtihanModel", "FK_UserRole_Role", "Role", RelationshipMultiplicity.One, typeof(Role), "UserRole", RelationshipMultiplicity.Many, typeof(UserRole), true)]
 [assembly: EdmRelationshipAttribute("ImtihanModel", "FK_UserRole_User", "User", RelationshipMultiplicity.One, typeof(User), "UserRole", RelationshipMultiplicity.Many, typeof(UserRole), true)]
+[assembly: EdmRelationshipAttribute("ImtihanModel", "FK_AssessmentCategory_Assessment", "Assessment", RelationshipMultiplicity.One, typeof(Assessment), "AssessmentCategory", RelationshipMultiplicity.Many, typeof(AssessmentCategory), true)]
+[assembly: EdmRelationshipAttribute("ImtihanModel", "FK_AssessmentCategory_Category", "Category", RelationshipMultiplicity.One, typeof(Category), "AssessmentCategory", RelationshipMultiplicity.Many, typeof(AssessmentCategory), true)]
+[assembly: EdmRelationshipAttribute("ImtihanModel", "FK_AssessmentSchedule_Assessment", "Assessment", RelationshipMultiplicity.One, typeof(Assessment), "AssessmentSchedule", RelationshipMultiplicity.Many, typeof(AssessmentSchedule), true)]
 
 namespace Imtihan.Web {
     /// <summary>

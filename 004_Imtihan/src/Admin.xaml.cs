@@ -18,9 +18,6 @@ namespace Imtihan
     {
         private ImtihanDomainContext _context = new ImtihanDomainContext();
         private List<ProblemType> _problemTypes = new List<ProblemType>();
-        private Control _ctlQuestion = null;
-        private Control _ctlAnswer = null;
-        private Control _ctlCategory = null;
         private String _mode = "Add";
         private String _tabHeader = "Answer";
 
@@ -46,39 +43,58 @@ namespace Imtihan
 
         private void loadQuestion(Control ctlQuestion)
         {
-            // Load Question data and bind it to the datagrid or other controls
-            _ctlQuestion = ctlQuestion;
+            // Load Question data and bind it to the datagrid or other controls; the control rides
+            // along as the load's UserState, so each load fills the control it was started for.
             _context.Load(_context.GetQuestionsQuery().OrderBy(q => q.Sentence), (opQuestion) =>
             {
-                // The Completed handler is attached inside the load callback, which runs when the
-                // load has already finished. The handler sees _ctlQuestion as it is at that
-                // moment, so a later loadQuestion call with another control can retarget an
-                // earlier load.
                 opQuestion.Completed += new EventHandler(opQuestion_Completed);
-            }, null);
+            }, ctlQuestion);
         }
 
         private void loadAnswer(Control ctlAnswer)
         {
             // Load Answer data and bind it to the datagrid or other controls
-            _ctlAnswer = ctlAnswer;
             _context.Load(_context.GetAnswersQuery().OrderBy(a => a.Words), (opAnswer) =>
             {
                 opAnswer.Completed += new EventHandler(opAnswer_Completed);
-            }, null);
+            }, ctlAnswer);
         }
 
         private void loadCategory(Control ctlCategory)
         {
             // Load Category data and bind it to the datagrid or other controls
-            _ctlCategory = ctlCategory;
             _context.Load(_context.GetCategoriesQuery(), (op) =>
             {
-                // loadCategory runs twice in OnNavigatedTo, once for dgCategory and once for
-                // cbProblemCategory. Each call overwrites _ctlCategory, so the earlier load's
-                // handler may bind to whichever control was set last.
                 op.Completed += new EventHandler(op_Completed);
-            }, null);
+            }, ctlCategory);
+        }
+
+        private void opQuestion_Completed(object sender, EventArgs e)
+        {
+            bindLoaded(sender as LoadOperation);
+        }
+
+        private void opAnswer_Completed(object sender, EventArgs e)
+        {
+            bindLoaded(sender as LoadOperation);
+        }
+
+        private void op_Completed(object sender, EventArgs e)
+        {
+            bindLoaded(sender as LoadOperation);
+        }
+
+        // Puts a finished load's entities into the DataGrid or ComboBox it was loaded for.
+        private void bindLoaded(LoadOperation op)
+        {
+            if (op.UserState is DataGrid)
+            {
+                (op.UserState as DataGrid).ItemsSource = op.Entities;
+            }
+            else
+            {
+                (op.UserState as ItemsControl).ItemsSource = op.Entities;
+            }
         }
 
         protected override void OnNavigatedTo(NavigationEventArgs e)

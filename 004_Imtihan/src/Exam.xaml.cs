@@ -123,12 +123,12 @@ namespace Imtihan
         }
 
         /// <summary>
-        /// The button text, Register or Unregister, picks the action; the row comes from the grid's
-        /// selected item.
+        /// The button text, Register or Unregister, picks the action; the row comes from the clicked
+        /// button's DataContext, since the button takes the click before the grid selects its row.
         /// </summary>
         private void btnRegister_Click(object sender, RoutedEventArgs e)
         {
-            var schedule = dgSchedule.SelectedItem as Web.UserAssessmentScheduleView;
+            var schedule = (sender as Button).DataContext as Web.UserAssessmentScheduleView;
             switch ((sender as Button).Content.ToString())
             {
                 case "Register":
@@ -177,7 +177,7 @@ namespace Imtihan
         /// </summary>
         private void btnTakeExam_Click(object sender, RoutedEventArgs e)
         {
-            var schedule = dgSchedule.SelectedItem as Web.UserAssessmentScheduleView;
+            var schedule = (sender as Button).DataContext as Web.UserAssessmentScheduleView;
 
             _context.Load(_context.GetAssessmentSchedulesQuery(), opLoad => {
                 if (!opLoad.HasError)

@@ -57,20 +57,20 @@ namespace Imtihan
             {
                 if (!opLoad.HasError)
                 {
-                    var varCategories = opLoad.Entities.Where(acEntities => acEntities.AssessmentId == assessmentId).Select(acEntities => acEntities.Category);
+                    var varCategories = opLoad.Entities.Where(acEntities => acEntities.AssessmentId == assessmentId).Select(acEntities => acEntities.CategoryId);
 
                     _context.Load(_context.GetProblemsQuery(), opLoadProblem =>
                     {
                         if (!opLoadProblem.HasError)
                         {
-                            var varProblems = opLoadProblem.Entities.Where(entities => varCategories.Contains(entities.Category)).Select(entities => entities.QuestionId);
+                            var varProblems = opLoadProblem.Entities.Where(entities => varCategories.Contains(entities.CategoryId)).ToList();
 
                             _context.Load(_context.GetQuestionsQuery(), opLoadQuestion =>
                             {
-                                // Cross join filtered on question id, so a question appears once
-                                // per problem that references it.
+                                // Cross join of the assessment's problems filtered on question id, so
+                                // a question appears once per problem that references it.
                                 var problems = (from qEntities in opLoadQuestion.Entities
-                                               from pqEntities in opLoadProblem.Entities
+                                               from pqEntities in varProblems
                                                select new
                                                {
                                                    qEntities,

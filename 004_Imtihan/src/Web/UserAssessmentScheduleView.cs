@@ -1,19 +1,31 @@
+using System.ComponentModel;
 using System.Windows;
 
 namespace Imtihan.Web
 {
     /// <summary>
     /// One grid row: a schedule copy whose Capacity holds free seats, plus the command text,
-    /// enabled state and take-exam visibility.
+    /// enabled state and take-exam visibility. Each change is announced, so rows already shown
+    /// follow it.
     /// </summary>
-    public class UserAssessmentScheduleView
+    public class UserAssessmentScheduleView : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
         private AssessmentSchedule _assessmentSchedule;
 
         public AssessmentSchedule AssessmentSchedule
         {
             get { return _assessmentSchedule; }
-            set { _assessmentSchedule = value; }
+            set { _assessmentSchedule = value; OnPropertyChanged("AssessmentSchedule"); }
         }
 
         private string _command;
@@ -21,7 +33,7 @@ namespace Imtihan.Web
         public string Command
         {
             get { return _command; }
-            set { _command = value; }
+            set { _command = value; OnPropertyChanged("Command"); }
         }
 
         private bool _isCommandable;
@@ -29,7 +41,7 @@ namespace Imtihan.Web
         public bool IsCommandable
         {
             get { return _isCommandable; }
-            set { _isCommandable = value; }
+            set { _isCommandable = value; OnPropertyChanged("IsCommandable"); }
         }
 
         private Visibility _takeExamVisibility;
@@ -37,7 +49,7 @@ namespace Imtihan.Web
         public Visibility TakeExamVisibility
         {
             get { return _takeExamVisibility; }
-            set { _takeExamVisibility = value; }
+            set { _takeExamVisibility = value; OnPropertyChanged("TakeExamVisibility"); }
         }
     }
 }
