@@ -100,8 +100,9 @@ namespace Imtihan.Tests
         [Fact]
         public void AdminListsQuestionsSortedAndAddsEditsAndDeletesOne()
         {
-            var late = new { Id = Guid.NewGuid(), Sentence = "zz " + Guid.NewGuid() };
-            var early = new { Id = Guid.NewGuid(), Sentence = "aa " + Guid.NewGuid() };
+            // Their ids sort against their sentences, so only the sentence order puts early first.
+            var late = new { Id = new Guid("00000000" + Guid.NewGuid().ToString().Substring(8)), Sentence = "zz " + Guid.NewGuid() };
+            var early = new { Id = new Guid("ffffffff" + Guid.NewGuid().ToString().Substring(8)), Sentence = "aa " + Guid.NewGuid() };
             Service.Submit(Service.Insert("Question", late), Service.Insert("Question", early));
             var sentences = Service.Call("GetQuestionSortedBySentence").Select(q => (string)q["Sentence"]).ToList();
             Assert.True(sentences.IndexOf(early.Sentence) < sentences.IndexOf(late.Sentence));
