@@ -38,7 +38,7 @@ namespace PgProvider
                 command.Parameters.Add(new NpgsqlParameter
                 {
                     ParameterName = p.ParameterName,
-                    DbType = p.DbType == DbType.AnsiString ? DbType.String : p.DbType,
+                    DbType = p.DbType,
                     Direction = p.Direction,
                     IsNullable = p.IsNullable,
                     Value = p.Value
@@ -48,7 +48,7 @@ namespace PgProvider
         }
 
         /// <summary>Rewrites the T-SQL that SqlProviderServices writes into PostgreSQL.</summary>
-        public static string ToPostgreSql(string tsql)
+        private static string ToPostgreSql(string tsql)
         {
             string text = Regex.Replace(tsql, @"\[([^\]]*)\]", "\"$1\"");
             text = Regex.Replace(text, @"^INSERT ", "INSERT INTO ", RegexOptions.Multiline);
