@@ -167,26 +167,31 @@ namespace Imtihan.Tests
         {
             var exam = new Exam();
             var role = new { Id = Guid.NewGuid(), Name = "Teacher" };
-            var userRole = new { Id = Guid.NewGuid(), UserId = exam.User, RoleId = role.Id };
             var schedule = new { Id = exam.Schedule, AssessmentId = exam.Assessment, Name = "Evening",
                                  StartDateTime = DateTime.Today, EndDateTime = DateTime.Today.AddHours(2), Capacity = 5 };
             var registration = new { Id = Guid.NewGuid(), UserId = exam.User, AssessmentScheduleId = exam.Schedule };
-            Service.Submit(Service.Insert("Role", role), Service.Insert("UserRole", userRole),
+            Service.Submit(Service.Insert("Role", role),
                            Service.Update("AssessmentSchedule", schedule, null),
                            Service.Update("User", new { Id = exam.User, FirstName = "Omar", LastName = "Khan", Password = "pw" }, null),
                            Service.Insert("UserAssessmentSchedule", registration));
 
             Assert.Equal("Teacher", (string)Service.Call("GetRoles").Having(role.Id).Single()["Name"]);
-            Assert.Single(Service.Call("GetUserRoles").Having(userRole.Id));
+            Assert.Contains(Service.Call("GetUserRoles"), ur => (string)ur["UserId"] == "admin");
             Assert.Equal(5, (int)Service.Call("GetAssessmentSchedules").Having(exam.Schedule).Single()["Capacity"]);
-            Assert.Equal("Omar", (string)Service.Call("GetUsers").Single(u => (string)u["Id"] == exam.User)["FirstName"]);
+            Assert.Equal("Omar", (string)Service.Call("GetUserByIdAndPassword", new { id = exam.User, password = "pw" })["FirstName"]);
             JToken found = Service.Call("GetUserAssessmentScheduleByAssessmentScheduleIdAndUserId",
                                         new { assessmentScheduleId = exam.Schedule, userId = exam.User });
             Assert.Equal(registration.Id.ToString(), (string)found["Id"]);
 
+            // The users with their passwords, and granting a role, are for administrators alone.
+            Assert.Contains("denied", Assert.Throws<ServiceError>(() => Service.Call("GetUsers")).Message);
+            var userRole = new { Id = Guid.NewGuid(), UserId = exam.User, RoleId = role.Id };
+            Assert.Contains("denied", Assert.Throws<ServiceError>(() => Service.Submit(Service.Insert("UserRole", userRole))).Message);
+            Assert.Empty(Service.Call("GetUserRolesByUserId", new { userId = exam.User }));
+
             Service.Submit(Service.Update("Role", new { role.Id, Name = "Proctor" }, role));
             Assert.Equal("Proctor", (string)Service.Call("GetRoles").Having(role.Id).Single()["Name"]);
-            Service.Submit(Service.Delete("UserRole", userRole), Service.Delete("Role", role));
+            Service.Submit(Service.Delete("Role", role));
             Assert.Empty(Service.Call("GetRoles").Having(role.Id));
         }
     }

@@ -573,6 +573,7 @@ namespace Imtihan.Web
         /// Consider filtering (paging, etc.) the query results before returning them to the client.
         /// http://go.microsoft.com/fwlink/?LinkID=250366
         /// </remarks>
+        [RequiresRole("Administrator")]
         public IQueryable<User> GetUsers()
         {
             return this.ObjectContext.Users;
@@ -738,6 +739,7 @@ namespace Imtihan.Web
         /// Inserts an entity "userRole" to the context. If "userRole" has not been attached
         /// to another entity context, it will be attached to the context before it is added to the context.
         /// </summary>
+        [RequiresRole("Administrator")]
         public void InsertUserRole(UserRole userRole)
         {
             if ((userRole.EntityState != EntityState.Detached))
@@ -754,6 +756,7 @@ namespace Imtihan.Web
         /// Updates "currentUserRole" entity in the context.
         /// The entity is attached to the context before it is updated.
         /// </summary>
+        [RequiresRole("Administrator")]
         public void UpdateUserRole(UserRole currentUserRole)
         {
             this.ObjectContext.UserRoles.AttachAsModified(currentUserRole, this.ChangeSet.GetOriginal(currentUserRole));

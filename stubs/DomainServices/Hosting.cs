@@ -58,6 +58,7 @@ namespace System.ServiceModel.DomainServices.Hosting
                 string body = new StreamReader(context.Request.InputStream).ReadToEnd();
                 using (var service = (DomainService)Activator.CreateInstance(serviceType))
                 {
+                    service.User = context.User;
                     result = match.Groups[2].Value == "SubmitChanges"
                         ? Submit(service, JArray.Parse(body))
                         : Invoke(service, match.Groups[2].Value, context.Request, body);
@@ -99,7 +100,7 @@ namespace System.ServiceModel.DomainServices.Hosting
             object[] arguments = method.GetParameters()
                 .Select(p => values[p.Name] == null ? null : values[p.Name].ToObject(p.ParameterType))
                 .ToArray();
-            return ToJson(method.Invoke(service, arguments));
+            return ToJson(service.Run(method, arguments));
         }
 
         private static JToken Submit(DomainService service, JArray entries)

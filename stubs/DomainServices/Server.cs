@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Security.Principal;
 
 namespace System.ServiceModel.DomainServices.Server
 {
@@ -10,6 +12,18 @@ namespace System.ServiceModel.DomainServices.Server
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class InvokeAttribute : Attribute
     {
+    }
+
+    /// <summary>Lets only a caller in one of the given roles run the operation.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class RequiresRoleAttribute : Attribute
+    {
+        public RequiresRoleAttribute(params string[] roles)
+        {
+            Roles = roles;
+        }
+
+        public IEnumerable<string> Roles { get; private set; }
     }
 
     public enum DomainOperation
@@ -57,12 +71,26 @@ namespace System.ServiceModel.DomainServices.Server
     {
         public ChangeSet ChangeSet { get; private set; }
 
+        /// <summary>The caller, whose roles [RequiresRole] operations are checked against.</summary>
+        public IPrincipal User { get; set; }
+
+        /// <summary>Runs one of the service's operations, once the caller is found in its required roles.</summary>
+        public object Run(MethodInfo method, object[] arguments)
+        {
+            var required = (RequiresRoleAttribute)Attribute.GetCustomAttribute(method, typeof(RequiresRoleAttribute));
+            if (required != null && (User == null || !required.Roles.Any(User.IsInRole)))
+            {
+                throw new UnauthorizedAccessException("Access to operation '" + method.Name + "' was denied.");
+            }
+            return method.Invoke(this, arguments);
+        }
+
         public virtual void Submit(ChangeSet changeSet)
         {
             ChangeSet = changeSet;
             foreach (ChangeSetEntry entry in changeSet.ChangeSetEntries)
             {
-                GetType().GetMethod(entry.Operation + entry.Entity.GetType().Name).Invoke(this, new[] { entry.Entity });
+                Run(GetType().GetMethod(entry.Operation + entry.Entity.GetType().Name), new[] { entry.Entity });
             }
             PersistChangeSet();
         }
