@@ -131,8 +131,13 @@ namespace Imtihan
             {
                 case "Answer":
                     // SelectedItem is cast with "as", so with no row selected _answer is null and
-                    // the next line throws. The same holds for the Question and Category cases.
+                    // the page stays in add mode. The same holds for the Question and Category cases.
                     _answer = dgAnswer.SelectedItem as Answer;
+                    if (_answer == null)
+                    {
+                        _mode = "Add";
+                        break;
+                    }
                     // The editor is cleared before the text is inserted. InsertString adds at the
                     // caret, so without clearing, the old text would stay alongside the new.
                     cleanEditor();
@@ -141,12 +146,22 @@ namespace Imtihan
                     break;
                 case "Question":
                     _question = dgQuestion.SelectedItem as Question;
+                    if (_question == null)
+                    {
+                        _mode = "Add";
+                        break;
+                    }
                     cleanEditor();
                     rteQuestionSentence.InsertString(_question.Sentence);
                     btnAddQuestion.Content = _mode;
                     break;
                 case "Category":
                     _category = dgCategory.SelectedItem as Category;
+                    if (_category == null)
+                    {
+                        _mode = "Add";
+                        break;
+                    }
                     cleanEditor();
                     tbCategory.Text = _category.Name;
                     btnAddCategory.Content = _mode;
@@ -162,10 +177,14 @@ namespace Imtihan
             switch (_tabHeader)
             {
                 case "Answer":
+                    if (dgAnswer.SelectedItem == null)
+                    {
+                        break;
+                    }
                     _context.Answers.Remove(dgAnswer.SelectedItem as Answer);
                     // Remove only marks the entity in the context. SubmitChanges sends the delete,
-                    // and the grid reloads only on success. On error, the removal stays pending in
-                    // _context and goes out with the next submit.
+                    // and the grid reloads only on success. On error, the removal is rejected, so
+                    // it does not go out with the next submit.
                     _context.SubmitChanges((op) =>
                     {
                         if (!op.HasError) 
@@ -173,9 +192,17 @@ namespace Imtihan
                             MessageBox.Show("Answer is successfully removed");
                             loadAnswer(dgAnswer);
                         }
+                        else
+                        {
+                            _context.RejectChanges();
+                        }
                     }, null);
                 break;
                 case "Question":
+                    if (dgQuestion.SelectedItem == null)
+                    {
+                        break;
+                    }
                     _context.Questions.Remove(dgQuestion.SelectedItem as Question);
                     _context.SubmitChanges((op) =>
                     {
@@ -184,9 +211,17 @@ namespace Imtihan
                             MessageBox.Show("Question is successfully removed");
                             loadQuestion(dgQuestion);
                         }
+                        else
+                        {
+                            _context.RejectChanges();
+                        }
                     }, null);
                 break;
                 case "Category":
+                    if (dgCategory.SelectedItem == null)
+                    {
+                        break;
+                    }
                     _context.Categories.Remove(dgCategory.SelectedItem as Category);
                     _context.SubmitChanges((op) =>
                     {
@@ -195,9 +230,17 @@ namespace Imtihan
                             MessageBox.Show("Category is successfully removed");
                             loadCategory(dgCategory);
                         }
+                        else
+                        {
+                            _context.RejectChanges();
+                        }
                     }, null);
                 break;
                 case "Problem":
+                    if (dgProblem.SelectedItem == null)
+                    {
+                        break;
+                    }
                     _context.Problems.Remove(dgProblem.SelectedItem as Problem);
                     _context.SubmitChanges((op) =>
                     {
@@ -206,15 +249,18 @@ namespace Imtihan
                             MessageBox.Show("Problem is successfully removed");
                             loadProblem();
                         }
+                        else
+                        {
+                            _context.RejectChanges();
+                        }
                     }, null);
                 break;
             }
         }
 
         /// <summary>
-        /// _mode picks insert or update and _tabHeader picks the entity set. Both are page-wide, so
-        /// pressing Edit on one tab and then switching tabs makes the next Add click update that
-        /// tab's entity from the wrong editor.
+        /// _mode picks insert or update and _tabHeader picks the entity set. Both are page-wide;
+        /// switching tabs ends an edit, so the next Add click on another tab adds.
         /// </summary>
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
@@ -234,6 +280,10 @@ namespace Imtihan
                                     MessageBox.Show("Answer is successfully added");
                                     loadAnswer(dgAnswer);
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                }
                             }, null);
                         break;
                         case "Question":
@@ -250,6 +300,10 @@ namespace Imtihan
                                     MessageBox.Show("Question is successfully added");
                                     loadQuestion(dgQuestion);
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                }
                             }, null);
                         break;
                         case "Category":
@@ -261,9 +315,17 @@ namespace Imtihan
                                     MessageBox.Show("Category is successfully added");
                                     loadCategory(dgCategory);
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                }
                             }, null);
                         break;
                         case "Problem":
+                            if (cbCategory.SelectedValue == null || cbQuestion.SelectedValue == null || cbProblemType.SelectedValue == null)
+                            {
+                                break;
+                            }
                             _context.Problems.Add(new Problem 
                             { 
                                 Id = Guid.NewGuid(),
@@ -278,13 +340,21 @@ namespace Imtihan
                                     MessageBox.Show("Problem is successfully added");
                                     loadProblem();
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                }
                             }, null);
                         break;
                         case "Problem's Answer":
                             // The new ProblemAnswer is attached through
                             // _selectedProblem.ProblemAnswers, so it is only submitted once a
                             // problem has been picked through the category, question and type
-                            // combo boxes. Until then _selectedProblem is null.
+                            // combo boxes, and an answer chosen. Until then nothing is added.
+                            if (_selectedProblem == null || cbAnswer.SelectedValue == null)
+                            {
+                                break;
+                            }
                             _selectedProblem.ProblemAnswers.Add(new ProblemAnswer 
                             {
                                 Id = Guid.NewGuid(),
@@ -299,6 +369,10 @@ namespace Imtihan
                                 {
                                     MessageBox.Show("Problem's Answer is successfully added");
                                     refreshProblemAnswer();
+                                }
+                                else
+                                {
+                                    _context.RejectChanges();
                                 }
                             }, null);
                         break;
@@ -318,6 +392,11 @@ namespace Imtihan
                                     loadAnswer(dgAnswer);
                                     btnAdd.Content = _mode;
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                    btnAdd.Content = _mode;
+                                }
                             }, null);
                         break;
                         case "Question":
@@ -330,6 +409,11 @@ namespace Imtihan
                                     loadQuestion(dgQuestion);
                                     btnAddQuestion.Content = _mode;
                                 }
+                                else
+                                {
+                                    _context.RejectChanges();
+                                    btnAddQuestion.Content = _mode;
+                                }
                             }, null);
                         break;
                         case "Category":
@@ -340,6 +424,11 @@ namespace Imtihan
                                 { 
                                     MessageBox.Show("Category is successfully updated");
                                     loadCategory(dgCategory);
+                                    btnAddCategory.Content = _mode;
+                                }
+                                else
+                                {
+                                    _context.RejectChanges();
                                     btnAddCategory.Content = _mode;
                                 }
                             }, null);
@@ -393,6 +482,11 @@ namespace Imtihan
             // AddedItems[0] assumes exactly one tab was added by this change. The combo boxes for
             // the Problem tabs are reloaded each time their tab is shown, so they pick up entities
             // added on other tabs.
+            if (_mode == "Save")
+            {
+                _mode = "Add";
+                btnAdd.Content = btnAddQuestion.Content = btnAddCategory.Content = _mode;
+            }
             _tabHeader = (e.AddedItems[0] as TabItem).Header.ToString();
             if (_tabHeader == "Problem")
             {
@@ -407,6 +501,10 @@ namespace Imtihan
 
         private void cbProblemCategory_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (e.AddedItems.Count == 0)
+            {
+                return;
+            }
             _context.Load(
                 _context.GetProblemsQuery().Where(p => p.CategoryId == (e.AddedItems[0] as Category).Id).OrderBy(p => p.Question.Sentence), 
                 (op) =>
@@ -432,7 +530,7 @@ namespace Imtihan
 
         private void cbProblemAnswerType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (cbProblemAnswerType.SelectedValue != null)
+            if (cbProblemAnswerType.SelectedValue != null && cbProblemQuestion.SelectedValue != null)
             {
                 _context.Load(
                     _context.GetProblemsQuery().Where(p => p.CategoryId == Guid.Parse(cbProblemCategory.SelectedValue.ToString()) && p.QuestionId == Guid.Parse(cbProblemQuestion.SelectedValue.ToString()) && p.Type.ToLower( ) == cbProblemAnswerType.SelectedValue.ToString().ToLower()),

@@ -39,6 +39,7 @@ namespace Imtihan
         private void loadGrid(string id)
         {
             _userAssessmentScheduleViews = new ObservableCollection<Web.UserAssessmentScheduleView>();
+            var views = _userAssessmentScheduleViews;
             // Reset so a registration from a previously shown assessment does not lock this one.
             _isRegistered = false;
 
@@ -55,6 +56,13 @@ namespace Imtihan
 
                         _context.GetUserAssessmentSchedulesByAssessmentScheduleId(sched.Id, op1 =>
                             {
+                                // A lookup of an earlier loadGrid call, still pending when the grid
+                                // was rebuilt, neither adds its row nor sets _isRegistered.
+                                if (views != _userAssessmentScheduleViews)
+                                {
+                                    return;
+                                }
+
                                 // capacity of assessment schedule
                                 if (op1 != null)
                                 {
