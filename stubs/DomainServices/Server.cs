@@ -72,10 +72,10 @@ namespace System.ServiceModel.DomainServices.Server
         public ChangeSet ChangeSet { get; private set; }
 
         /// <summary>The caller, whose roles [RequiresRole] operations are checked against.</summary>
-        public IPrincipal User { get; set; }
+        internal IPrincipal User { get; set; }
 
         /// <summary>Runs one of the service's operations, once the caller is found in its required roles.</summary>
-        public object Run(MethodInfo method, object[] arguments)
+        internal object Run(MethodInfo method, object[] arguments)
         {
             var required = (RequiresRoleAttribute)Attribute.GetCustomAttribute(method, typeof(RequiresRoleAttribute));
             if (required != null && (User == null || !required.Roles.Any(User.IsInRole)))
